@@ -24,10 +24,10 @@ public class InteractiveBehaviour : MonoBehaviour
             // Rises for 30 rendered frames, so total height scales with frame time times ascender.
             ascension++;
             Plataforma.transform.Translate(Vector3.up * Time.deltaTime * ascender);
-            // Equality check: a repeated E press mid-rise keeps counting past 30 without reset.
             if(ascension == 30)
             {
                 paraariba = false;
+                ascension = 0;
             }
         }
         

@@ -53,7 +53,7 @@ public class GameTests
     }
 
     [Fact]
-    public void LeverRaisesPlatformFor30FramesOnE()
+    public void LeverRaisesPlatformFor30FramesEachPressOfE()
     {
         SceneManager.LoadScene(2);
         host.Step("OnTriggerStay2D Lever Levis");
@@ -62,6 +62,10 @@ public class GameTests
         host.Step("OnTriggerStay2D Lever Levis");
         Assert.Equal("scene 2, Platform (0.00, 1.80, 0.00)", Steps(30, ""));
         Assert.Equal("scene 2, Platform (0.00, 1.80, 0.00)", host.Step(""));
+        host.Step("E");
+        host.Step("OnTriggerStay2D Lever Levis");
+        Assert.Equal("scene 2, Platform (0.00, 3.60, 0.00)", Steps(30, ""));
+        Assert.Equal("scene 2, Platform (0.00, 3.60, 0.00)", host.Step(""));
     }
 
     [Fact]
