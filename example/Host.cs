@@ -127,7 +127,7 @@ public class Host
             Add("Goal2").AddComponent<Condicion2>().scriptwin = win;
             Add("Reset").AddComponent<Reset>();
         }
-        foreach (GameObject o in objects.ToArray())
+        foreach (GameObject o in objects)
         {
             built[o] = State(o);
             o.SendMessage("Start");

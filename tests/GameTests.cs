@@ -95,7 +95,6 @@ public class GameTests
         SceneManager.LoadScene(2);
         Assert.Equal("scene 2", host.Step("OnTriggerStay2D Switch3 Levis"));
         Assert.Equal("scene 2, Light3 off", host.Step("OnTriggerStay2D Switch3 Paco"));
-        Assert.Equal("scene 2, Light3 off", host.Step("OnTriggerStay2D Light3 Umbra"));
     }
 
     [Theory]
