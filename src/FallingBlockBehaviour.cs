@@ -20,10 +20,10 @@ public class FallingBlockBehaviour : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Once reached, the block rises every frame with no stop.
+        // Once reached, the block falls every frame.
         if (tiempo >= 100)
         {
-            transform.Translate(Vector3.up * Time.deltaTime * speed);
+            transform.Translate(Vector3.down * Time.deltaTime * speed);
 
         }
     }

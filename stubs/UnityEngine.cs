@@ -24,6 +24,7 @@ namespace UnityEngine
         public float x, y, z;
 
         public static Vector3 up => new Vector3 { y = 1 };
+        public static Vector3 down => new Vector3 { y = -1 };
         public static Vector3 left => new Vector3 { x = -1 };
         public static Vector3 right => new Vector3 { x = 1 };
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3 { x = a.x + b.x, y = a.y + b.y, z = a.z + b.z };

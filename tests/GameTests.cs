@@ -69,13 +69,13 @@ public class GameTests
     }
 
     [Fact]
-    public void BlockRisesAfter100Contacts()
+    public void BlockFallsAfter100Contacts()
     {
         SceneManager.LoadScene(2);
         Steps(99, "OnTriggerStay2D Block Levis");
         Assert.Equal("scene 2", host.Step(""));
         host.Step("OnTriggerEnter2D Block Umbra");
-        Assert.Equal("scene 2, Block (0.00, 0.10, 0.00)", host.Step(""));
+        Assert.Equal("scene 2, Block (0.00, -0.10, 0.00)", host.Step(""));
     }
 
     [Fact]
