@@ -8,7 +8,7 @@ public class MavimientoBehaviour : MonoBehaviour
     public float high;
     bool isJumping;
 
-    Rigidbody2D rigidbooty;
+    Rigidbody2D body;
 
     //Animator 
 
@@ -18,7 +18,7 @@ public class MavimientoBehaviour : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        rigidbooty = GetComponent<Rigidbody2D>();
+        body = GetComponent<Rigidbody2D>();
         movSpeed = 0;
     }
 
@@ -47,7 +47,7 @@ public class MavimientoBehaviour : MonoBehaviour
         // AddForce uses the default Force mode, so high must be large for a visible jump.
         if (Input.GetKeyDown(KeyCode.Space) && isJumping == false)
         {
-            rigidbooty.AddForce(Vector2.up * high);
+            body.AddForce(Vector2.up * high);
             isJumping = true;
 
 

@@ -8,7 +8,7 @@ public class Umbramovimento : MonoBehaviour
     public float high;
     bool isJumping;
 
-    Rigidbody2D rigidbooty;
+    Rigidbody2D body;
 
     //Animator 
 
@@ -18,7 +18,7 @@ public class Umbramovimento : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        rigidbooty = GetComponent<Rigidbody2D>();
+        body = GetComponent<Rigidbody2D>();
         movSpeed = 0;
     }
 
@@ -46,7 +46,7 @@ public class Umbramovimento : MonoBehaviour
         // Jump is bound to right shift for the arrow-key player.
         if (Input.GetKeyDown(KeyCode.RightShift) && isJumping == false)
         {
-            rigidbooty.AddForce(Vector2.up * high);
+            body.AddForce(Vector2.up * high);
             isJumping = true;
 
 
