@@ -3,17 +3,17 @@ using UnityEngine;
 public class FallingBlockBehaviour : MonoBehaviour
 {
     public int speed = 5;
-    private int tiempo = 0;
-    private Rigidbody2D rigidbooky;
+    private int contactos = 0;
+    private Rigidbody2D body;
     void OnTriggerEnter2D(Collider2D other)
     {
 
-        // Counts trigger events, not time, so the 100 threshold depends on physics step rate.
-        tiempo++;
+        // Counts trigger events, so the 100 threshold depends on physics step rate.
+        contactos++;
     }
     void OnTriggerStay2D(Collider2D other)
     {
-        tiempo++;
+        contactos++;
 
     }
 
@@ -21,7 +21,7 @@ public class FallingBlockBehaviour : MonoBehaviour
     void Update()
     {
         // Once reached, the block falls every frame.
-        if (tiempo >= 100)
+        if (contactos >= 100)
         {
             transform.Translate(Vector3.down * Time.deltaTime * speed);
 
